@@ -1,0 +1,11 @@
+namespace MAX30210EVKit
+{
+    /// <summary>
+    /// Serial port connection state.
+    /// </summary>
+    enum PortState
+    {
+        Connected,
+        Disconnected
+    }
+}
