@@ -30,6 +30,26 @@ namespace MAX30210EVKit
         const int index_TEMP_LO = 3;    // bit index corresponding to TEMP_LO in the STATUS register
         const int index_TEMP_INC_FAST = 4; // bit index corresponding to TEMP_INC_FAST in the STATUS register
         const int index_TEMP_DEC_FAST = 5; // bit index corresponding to TEMP_DEC_FAST in the STATUS register
+        const int WM_EXITSIZEMOVE = 0x0232;
+        RegisterInfo[] RegMap;
+        Font RegularFont;
+        Font BoldFont;
+        TempPlot tempPlot;
+        Thread plotter_Thread;
+        Thread ui_updater_Thread;
+        volatile bool isTempThread_Active;
+        (decimal[] temperaturesC, int[] statuses, int[] alarms) tempResp;
+        volatile OT12 selectedDevice;
+        volatile bool _searching;
+        bool connectedPrev;
+        bool plotting;
+        List<OT12> loggingDevices = new List<OT12>();
+        int highStatus, lowStatus, incSlopeStatus, decSlopeStatus;
+        bool highAlarm, lowAlarm, incSlope, decSlope;
+        bool _internalUpdate;
+        bool formMoving;
+        int RegisterValue;
+        SplashScreen _splashScreen;
         #endregion
 
         #region Public/Constructor
@@ -798,10 +818,9 @@ namespace MAX30210EVKit
                 nud_SlopeIncreaseTH.ValueType = MaximStyle.Common.Helpers.eValueType.Float;
                 nud_SlopeDecreaseTH.ValueType = MaximStyle.Common.Helpers.eValueType.Float;
 
-                // This applies the absolute-temperature formula, including the 32° offset, to a
-                // rate value.
-                decimal tempConversionInc = Temperature.CelsiusToFahrenheit(nud_SlopeIncreaseTH.Value);
-                decimal tempConversionDec = Temperature.CelsiusToFahrenheit(nud_SlopeDecreaseTH.Value);
+                // A rate converts by 1.8 alone, with no 32° offset.
+                decimal tempConversionInc = nud_SlopeIncreaseTH.Value * 1.8m;
+                decimal tempConversionDec = nud_SlopeDecreaseTH.Value * 1.8m;
 
                 nud_SlopeIncreaseTH.ValueFloat = (double)Math.Round(tempConversionInc, 1, MidpointRounding.AwayFromZero);
                 nud_SlopeDecreaseTH.ValueFloat = (double)Math.Round(tempConversionDec, 1, MidpointRounding.AwayFromZero);
@@ -811,8 +830,8 @@ namespace MAX30210EVKit
                 nud_SlopeIncreaseTH.ValueType = MaximStyle.Common.Helpers.eValueType.Integer;
                 nud_SlopeDecreaseTH.ValueType = MaximStyle.Common.Helpers.eValueType.Integer;
 
-                decimal tempConversionInc = Temperature.FahrenheitToCelsius((decimal)nud_SlopeIncreaseTH.ValueFloat);
-                decimal tempConversionDec = Temperature.FahrenheitToCelsius((decimal)nud_SlopeDecreaseTH.ValueFloat);
+                decimal tempConversionInc = (decimal)nud_SlopeIncreaseTH.ValueFloat / 1.8m;
+                decimal tempConversionDec = (decimal)nud_SlopeDecreaseTH.ValueFloat / 1.8m;
 
                 // The cast truncates toward zero and does not round.
                 nud_SlopeIncreaseTH.Value = (int)tempConversionInc;
@@ -1183,6 +1202,353 @@ namespace MAX30210EVKit
             Mask <<= startBit;                          // shiftValues: 0 0 0 0 0 1 1 0    left shift by shiftBit
             Mask = (ushort)~Mask;                       // shiftValues: 1 1 1 1 1 0 0 1    what we want to use to mask
             return (ushort)((ori_Reg & Mask) | (Bitfieldval << startBit));
+        }
+
+        private void LoadI2cRegisters()
+        {
+            dgv_Registers.Rows.Clear();
+            foreach (RegisterInfo reg in RegMap)
+            {
+                dgv_Registers.Rows.Add("0x" + reg.RegAddr.ToString("X2"), reg.RegName, "0x00");
+            }
+        }
+
+        private void combBoxRefreshRate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int index = combBoxRefreshRate.SelectedIndex;
+            if (index < 0)
+            {
+                return;
+            }
+
+            // The list starts at 1 s (TEMP_PERIOD 6) with several sensors and at 0.125 s (3) with
+            // one; each further item doubles the period.
+            int tempPeriod = index + (ser.Devices.Count > 1 ? 6 : 3);
+            selectedInterval = Math.Pow(2, tempPeriod - 6);
+            tempPlot.UpdateInterval(selectedInterval * 1000);
+            OT12Serial.SampleRateSelectedIndex = index;
+
+            if (ser.IsConnected() && ser.Devices.Count > 0)
+            {
+                ser.SetTemperatureContinous(0, ser.Devices.Count - 1, tempPeriod);
+            }
+        }
+
+        private void OverWriteSampleRate()
+        {
+            // Selecting the item restarts the board's stream at that rate.
+            this.Invoke((Action)(() => combBoxRefreshRate.SelectedIndex = OT12Serial.SampleRateSelectedIndex));
+        }
+
+        /// <summary>
+        /// Reads the selected device's settings into the page shown in parent (a tab control, or a
+        /// control on a page); only the General page has settings to read.
+        /// </summary>
+        private void ReadAllVisibleRegisters(object parent)
+        {
+            var device = selectedDevice;
+            Control page = parent is TabControl tabs ? tabs.SelectedTab : parent as Control;
+            while (page != null && !(page is TabPage))
+            {
+                page = page.Parent;
+            }
+
+            if (device == null || page != tabPageControlPanel)
+            {
+                return;
+            }
+
+            alarmHighValues = (device.ReadRegister(0x22), device.ReadRegister(0x23));
+            alarmLowValues = (device.ReadRegister(0x24), device.ReadRegister(0x25));
+            int slopeIncrease = device.ReadRegister(0x26) * 5;      // m°C per sample
+            int slopeDecrease = device.ReadRegister(0x27) * 5;
+            byte filter = RegisterGet(cmb_RateOfChangeFilter);
+            UpdateAlarmThresholds();
+
+            _internalUpdate = true;
+            if (IsFahrenheit)
+            {
+                nud_SlopeIncreaseTH.ValueFloat = slopeIncrease * 1.8;
+                nud_SlopeDecreaseTH.ValueFloat = slopeDecrease * 1.8;
+            }
+            else
+            {
+                nud_SlopeIncreaseTH.Value = slopeIncrease;
+                nud_SlopeDecreaseTH.Value = slopeDecrease;
+            }
+
+            if (filter < cmb_RateOfChangeFilter.Items.Count)
+            {
+                cmb_RateOfChangeFilter.SelectedIndex = filter;
+            }
+            _internalUpdate = false;
+        }
+
+        /// <summary>
+        /// An alarm register pair holds a 16-bit two's complement value, 0.005 °C a step: 0x7FFF is
+        /// 163.835 °C and 0x8000 is -163.840 °C.
+        /// </summary>
+        private decimal RegisterValuesToTemperature((byte tempHigh, byte tempLow) values)
+        {
+            return (short)(values.tempHigh << 8 | values.tempLow) * 0.005m;
+        }
+
+        private void UpdateRegisterDescription()
+        {
+            dgv_RegDes.Rows.Clear();
+            var row = dgv_Registers.CurrentRow;
+            if (row == null || row.Index >= RegMap.Length)
+            {
+                return;
+            }
+
+            foreach (var description in RegMap[row.Index].RegDescriptions.list)
+            {
+                dgv_RegDes.Rows.Add(description.field, description.name, description.description);
+            }
+        }
+
+        /// <summary>
+        /// Names each bit label after the field that holds that bit ("Bit[5:0]" holds bits 5 to 0),
+        /// bold when the bit is 1.
+        /// </summary>
+        private void UpdateRegisterBits(RegisterFieldDescriptions descriptions, int value)
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                string name = "BIT_" + i;
+                foreach (var description in descriptions.list)
+                {
+                    var bits = Regex.Matches(description.field, @"\d+");
+                    if (i <= int.Parse(bits[0].Value) && i >= int.Parse(bits[bits.Count - 1].Value))
+                    {
+                        name = description.name;
+                    }
+                }
+                bitLabels[i].Text = name;
+                bitLabels[i].Font = getBitValues(value, i, i) == 1 ? BoldFont : RegularFont;
+            }
+        }
+
+        private void btnAlarmSet_Click(object sender, EventArgs e)
+        {
+            var device = selectedDevice;
+            if (device == null)
+            {
+                return;
+            }
+
+            bool high = (string)((Control)sender).Tag == "High";
+            string text = high ? textBoxAlarmHighSet.Text : textBoxAlarmLowSet.Text;
+            if (!decimal.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decimal value))
+            {
+                MessageBox.Show("Please enter the alarm threshold as a number.", "Invalid Alarm Threshold");
+                return;
+            }
+
+            decimal valueC = IsFahrenheit ? Temperature.FahrenheitToCelsius(value) : value;
+            if (valueC < minTempC || valueC > maxTempC)
+            {
+                string unit = IsFahrenheit ? "°F" : "°C";
+                decimal min = IsFahrenheit ? Temperature.CelsiusToFahrenheit(minTempC) : minTempC;
+                decimal max = IsFahrenheit ? Temperature.CelsiusToFahrenheit(maxTempC) : maxTempC;
+                MessageBox.Show("The alarm threshold must lie between " + min + unit + " and " + max + unit + ".", "Invalid Alarm Threshold");
+                return;
+            }
+
+            short steps = (short)Math.Round(valueC / 0.005m, MidpointRounding.AwayFromZero);
+            (byte tempHigh, byte tempLow) values = ((byte)(steps >> 8), (byte)steps);
+            byte address = high ? (byte)0x22 : (byte)0x24;
+            device.WriteRegister(address, values.tempHigh);
+            device.WriteRegister((byte)(address + 1), values.tempLow);
+
+            if (high)
+            {
+                alarmHighValues = values;
+            }
+            else
+            {
+                alarmLowValues = values;
+            }
+            UpdateAlarmThresholds();
+        }
+
+        private void textBoxAlarmHighSet_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                btnAlarmSet_Click(btnAlarmHighSet, e);
+            }
+        }
+
+        private void textBoxAlarmLowSet_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                btnAlarmSet_Click(btnAlarmLowSet, e);
+            }
+        }
+
+        private void btnSlopeSet_Click(object sender, EventArgs e)
+        {
+            SetSlopeThreshold((string)((Control)sender).Tag);
+        }
+
+        private void nud_SlopeThreshold_ValueChanged(object sender, EventArgs e)
+        {
+            // As with the other register controls, a change by the user is written at once; values
+            // that the program shows (_internalUpdate) are not written back.
+            if (!_internalUpdate)
+            {
+                SetSlopeThreshold((string)((Control)sender).Tag);
+            }
+        }
+
+        /// <summary>
+        /// Writes the Increase or Decrease threshold, in 5 m°C steps, to the selected device.
+        /// </summary>
+        private void SetSlopeThreshold(string tag)
+        {
+            var device = selectedDevice;
+            if (device == null)
+            {
+                return;
+            }
+
+            bool increase = tag == "Increase";
+            var nud = increase ? nud_SlopeIncreaseTH : nud_SlopeDecreaseTH;
+            // A rate converts from m°F by 1.8 alone.
+            decimal slopeC = IsFahrenheit ? (decimal)nud.ValueFloat / 1.8m : nud.Value;
+            if (slopeC > maxslopeC)
+            {
+                MessageBox.Show("The threshold must not exceed " + maxslopeC + " m°C per sample.", "Invalid Threshold");
+                return;
+            }
+            device.WriteRegister(increase ? (byte)0x26 : (byte)0x27, (byte)Math.Round(slopeC / 5, MidpointRounding.AwayFromZero));
+        }
+
+        private void cmb_RateOfChangeFilter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_internalUpdate || selectedDevice == null || cmb_RateOfChangeFilter.SelectedIndex < 0)
+            {
+                return;
+            }
+            RegisterSet(cmb_RateOfChangeFilter, (byte)cmb_RateOfChangeFilter.SelectedIndex);
+        }
+
+        private void btnGraphStart_Click(object sender, EventArgs e)
+        {
+            plotting = true;
+            btnGraphStart.Enabled = false;
+            btnGraphStop.Enabled = true;
+        }
+
+        private void btnGraphStop_Click(object sender, EventArgs e)
+        {
+            StopPlotting();
+        }
+
+        private void StopPlotting()
+        {
+            plotting = false;
+            btnGraphStart.Enabled = true;
+            btnGraphStop.Enabled = false;
+        }
+
+        private void btnGraphReset_Click(object sender, EventArgs e)
+        {
+            tempPlot.Reset();
+        }
+
+        private void cmbBoxGraphPlotDuration_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The items read "30 Seconds" to "200 Seconds".
+            tempPlot.SetXAxisLimit(0, int.Parse(cmbBoxGraphPlotDuration.SelectedItem.ToString().Split(' ')[0]));
+        }
+
+        private void btnPlotSave_Click(object sender, EventArgs e)
+        {
+            tempPlot.SavePlotData();
+        }
+
+        private void dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // Commits a Plot tick at once, so that CellValueChanged follows the click.
+            if (dgv_Graph_Devices.IsCurrentCellDirty)
+            {
+                dgv_Graph_Devices.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
+        private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == Plot.Index)
+            {
+                UpdateDevicePlotVisibility();
+            }
+        }
+
+        private void chkBoxPlotSelectAll_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgv_Graph_Devices.Rows)
+            {
+                row.Cells[Plot.Index].Value = chkBoxPlotSelectAll.Checked;
+            }
+            UpdateDevicePlotVisibility();
+        }
+
+        private void UpdateDevicePlotVisibility()
+        {
+            tempPlot.UpdateSeriesVisibility(dgv_Graph_Devices.Rows.Cast<DataGridViewRow>()
+                .Select(row => true.Equals(row.Cells[Plot.Index].Value)).ToList());
+        }
+
+        private void fileLoggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (fileLog.Enabled)
+            {
+                fileLog.Disable();
+                fileLoggingToolStripMenuItem.Checked = false;
+            }
+            else if (fileLog.SelectCSVFile("MAX30210EVKit_Log"))
+            {
+                loggingDevices = ser.Devices.ToList();
+                fileLog.WriteDeviceList(loggingDevices);
+                fileLog.WriteTempLogHeader(loggingDevices);
+                fileLog.Enable();
+                fileLoggingToolStripMenuItem.Checked = true;
+            }
+        }
+
+        private void microSDLoggingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!ser.IsConnected() || ser.Devices.Count == 0)
+            {
+                MessageBox.Show("Connect the EV kit and find its sensors before setting up microSD logging.", "MicroSD Logging");
+                return;
+            }
+
+            using (var dialog = new SDLogging(ser, combBoxRefreshRate.Items.Cast<object>().Select(item => item.ToString()).ToArray()))
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void dgv_Graph_Devices_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            Console.WriteLine("CellClick " + e.RowIndex + " " + e.ColumnIndex);
+        }
+
+        private void dgv_Graph_Devices_SelectionChanged(object sender, EventArgs e)
+        {
+            Console.WriteLine("SelectionChanged");
+        }
+
+        private void maximTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Console.WriteLine("TabSelectedIndexChanged");
         }
     }
 }

@@ -207,7 +207,8 @@ namespace MAX30210EVKit
 
 		public void SetupRegisterInfo()
 		{
-
+            // RATE_CHG_FILTER, bits 2:0 of TEMP_CONFIGURATION_1, for RegisterSet and RegisterGet.
+            RegInfo[cmb_RateOfChangeFilter] = new RegisterInfo(0x28, 2, 3);
         }
 
 		/// <summary>

@@ -474,7 +474,7 @@ namespace MAX30210EVKit
         // Example Tx: t startIndex endIndex
         //         Rx: t 0: [0] [23.8] [1]
         //             t 1: [1] [25.2] [1]
-        public (decimal[], int[], int[]) GetTemperature(int startDeviceIndex, int endDeviceIndex)
+        public (decimal[] temperaturesC, int[] statuses, int[] alarms) GetTemperature(int startDeviceIndex, int endDeviceIndex)
         {
             // For start 2 and end 5 this gives 4 slots. The slot index j is compared with the
             // device index in each reply, so replies only match when start is 0.
@@ -1002,9 +1002,8 @@ namespace MAX30210EVKit
                     return false;
                 }
             }
-            // Returns true when the file dialog is cancelled, so true does not mean a log was
-            // saved.
-            return true;
+            // Returns false when the file dialog is cancelled: no log was saved.
+            return false;
         }
 
         // Request to Set Settings- Update settings to MCU

@@ -15,10 +15,11 @@ namespace MAX30210EVKit
         [STAThread]
         static void Main()
         {
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
-                // Called only on Vista or later, where user32 has this export; without it Windows
-                // bitmap-scales the form on high-DPI screens.
+                // Called only on Windows Vista or later, where user32 has this export (elsewhere,
+                // as under Mono on Linux, there is no user32); without it Windows bitmap-scales
+                // the form on high-DPI screens.
                 SetProcessDPIAware();
             }
 
