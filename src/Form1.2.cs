@@ -216,11 +216,14 @@ namespace MAX30210EVKit
 
         private void UpdateGraphDeviceList()
         {
+            // Mono raises CellValueChanged for the rows added here, before the plot has their series.
+            _internalUpdate = true;
             dgv_Graph_Devices.Rows.Clear();
             foreach (var dev in ser.Devices)
             {
                 dgv_Graph_Devices.Rows.Add(true, "0x" + dev.I2CAddress.ToString("X2"), "0x" + dev.RomCode.ToString("X12"));
             }
+            _internalUpdate = false;
 
             tempPlot.UpdateSeries(ser.Devices);
             UpdateDevicePlotVisibility();
@@ -944,6 +947,11 @@ namespace MAX30210EVKit
             {
                 UpdateRegisterDescription();
 
+                // Mono clears the current cell when the grid's window is created.
+                if (dgv_Registers.CurrentRow == null)
+                {
+                    return;
+                }
                 int rowIndex = dgv_Registers.CurrentRow.Index;
 
                 // Guards against a row beyond RegMap, such as an extra row at the end of the grid.
@@ -1476,6 +1484,7 @@ namespace MAX30210EVKit
         private void dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             // Commits a Plot tick at once, so that CellValueChanged follows the click.
+            Console.WriteLine("Dirty " + dgv_Graph_Devices.IsCurrentCellDirty);
             if (dgv_Graph_Devices.IsCurrentCellDirty)
             {
                 dgv_Graph_Devices.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -1484,7 +1493,8 @@ namespace MAX30210EVKit
 
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == Plot.Index)
+            Console.WriteLine("ValueChanged " + e.RowIndex + " " + dgv_Graph_Devices[e.ColumnIndex, e.RowIndex].Value);
+            if (!_internalUpdate && e.RowIndex >= 0 && e.ColumnIndex == Plot.Index)
             {
                 UpdateDevicePlotVisibility();
             }
@@ -1538,7 +1548,8 @@ namespace MAX30210EVKit
 
         private void dgv_Graph_Devices_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Console.WriteLine("CellClick " + e.RowIndex + " " + e.ColumnIndex);
+            Console.WriteLine("CellClick " + e.RowIndex + " " + e.ColumnIndex + " " + dgv_Graph_Devices[e.ColumnIndex, e.RowIndex].Value + dgv_Graph_Devices.IsCurrentCellDirty+ dgv_Graph_Devices.IsCurrentCellInEditMode);
+            BeginInvoke((Action)(() => { Console.WriteLine("Later " + dgv_Graph_Devices.IsCurrentCellDirty+ dgv_Graph_Devices.IsCurrentCellInEditMode); dgv_Graph_Devices.EndEdit(); }));
         }
 
         private void dgv_Graph_Devices_SelectionChanged(object sender, EventArgs e)
@@ -1548,7 +1559,9 @@ namespace MAX30210EVKit
 
         private void maximTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Console.WriteLine("TabSelectedIndexChanged");
+            // A change of page ends any move or resize of the form, as maximTabControl_Selected
+            // does for the pages that read the device.
+            formMoving = false;
         }
     }
 }

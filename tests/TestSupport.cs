@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+// One board port and one set of static wait handles in OT12Serial: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MAX30210EVKit.Tests
+{
+    /// <summary>
+    /// Plugs the stand-in board (stubs/board/plug.sh) in as COM&lt;port&gt; in the working folder,
+    /// where the program's serial port and WMI stand-in look, until disposed.
+    /// </summary>
+    public sealed class Board : IDisposable
+    {
+        readonly Process _plug;
+
+        public Board() : this(7, 2, true)
+        {
+        }
+
+        public Board(int port, int sensors, bool sdCard)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/board/plug.sh")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            string folder = Environment.CurrentDirectory;
+            _plug = Process.Start(new ProcessStartInfo("bash", $"\"{dir}/stubs/board/plug.sh\" \"{folder}\" {port} {sensors}{(sdCard ? "" : " --no-sd")}") { UseShellExecute = false });
+            string list = Path.Combine(folder, "pnp-devices.txt");
+            while (!File.Exists(list) || !File.ReadAllText(list).Contains($"(COM{port})"))
+            {
+                if (_plug.HasExited)
+                {
+                    throw new InvalidOperationException("The board could not be plugged in.");
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + _plug.Id).WaitForExit();
+            _plug.WaitForExit();
+        }
+    }
+
+    /// <summary>Reaches the program's private members by name.</summary>
+    public static class Priv
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            var method = type.GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length
+                && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
+            try
+            {
+                return method.Invoke(target is Type ? null : target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            var type = target as Type ?? target.GetType();
+            var instance = target is Type ? null : target;
+            var field = type.GetField(name, All);
+            return (T)(field != null ? field.GetValue(instance) : type.GetProperty(name, All).GetValue(instance));
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            var type = target as Type ?? target.GetType();
+            var instance = target is Type ? null : target;
+            var field = type.GetField(name, All);
+            if (field != null)
+            {
+                field.SetValue(instance, value);
+            }
+            else
+            {
+                type.GetProperty(name, All).SetValue(instance, value);
+            }
+        }
+    }
+
+    /// <summary>
+    /// One UI thread for all the tests, with a message loop; it runs the tests' calls and answers
+    /// the modal dialogs (message boxes, file dialogs) that the program opens.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly Control _invoker;
+        static readonly List<(string title, Action<Form> answer)> _expected = new List<(string, Action<Form>)>();
+
+        static Ui()
+        {
+            var ready = new ManualResetEventSlim();
+            Control invoker = null;
+            var thread = new Thread(() =>
+            {
+                invoker = new Control();
+                invoker.CreateControl();
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            _invoker = invoker;
+        }
+
+        public static T Run<T>(Func<T> call)
+        {
+            return (T)_invoker.Invoke(call);
+        }
+
+        public static void Run(Action call)
+        {
+            _invoker.Invoke(call);
+        }
+
+        /// <summary>Answers the next window with this title once it opens.</summary>
+        public static void Expect(string title, Action<Form> answer)
+        {
+            lock (_expected)
+            {
+                _expected.Add((title, answer));
+            }
+        }
+
+        public static bool Expecting(string title)
+        {
+            lock (_expected)
+            {
+                return _expected.Any(x => x.title == title);
+            }
+        }
+
+        /// <summary>Answers the next file dialog with this path, or cancels it when path is null.</summary>
+        public static void SaveAs(string path)
+        {
+            Expect("Save As", form =>
+            {
+                var controls = Descendants(form).ToList();
+                if (path != null)
+                {
+                    controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = path;
+                }
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == (path != null ? "Save" : "Cancel")).PerformClick();
+            });
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                Action<Form> answer = null;
+                lock (_expected)
+                {
+                    int i = _expected.FindIndex(x => x.title == form.Text);
+                    if (i >= 0 && form.Visible)
+                    {
+                        answer = _expected[i].answer;
+                        _expected.RemoveAt(i);
+                    }
+                }
+                answer?.Invoke(form);
+            }
+        }
+    }
+}
