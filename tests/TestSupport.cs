@@ -197,3 +197,58 @@ namespace MAX30210EVKit.Tests
         }
     }
 }
+
+namespace MAX30210EVKit.Tests
+{
+    /// <summary>
+    /// Form1 as the program starts it, with the board plugged in and the splash turned off,
+    /// shown on the UI thread; shared by the test classes of the "App" collection.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        public readonly Board Board = new Board();
+        public readonly Form1 Form;
+
+        public App()
+        {
+            var settings = Type.GetType("MAX30210EVKit.Properties.Settings, MAX30210EVKit");
+            Priv.Set(Priv.Get<object>(settings, "Default"), "DisableSplash", true);
+            Form = Ui.Run(() =>
+            {
+                var form = new Form1();
+                form.Show();
+                return form;
+            });
+        }
+
+        public OT12Serial Serial => Get<OT12Serial>("ser");
+
+        /// <summary>A field or property of Form1, read on the UI thread.</summary>
+        public T Get<T>(string name)
+        {
+            return Ui.Run(() => Priv.Get<T>(Form, name));
+        }
+
+        /// <summary>A method of Form1, called on the UI thread.</summary>
+        public object Call(string name, params object[] args)
+        {
+            return Ui.Run(() => Priv.Call(Form, name, args));
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() =>
+            {
+                Priv.Set(Form, "_autoReconnect", false);
+                Priv.Get<OT12Serial>(Form, "ser").Disconnect();
+                Form.Close();
+            });
+            Board.Dispose();
+        }
+    }
+
+    [Xunit.CollectionDefinition("App")]
+    public class AppCollection : Xunit.ICollectionFixture<App>
+    {
+    }
+}
