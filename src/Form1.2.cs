@@ -1484,7 +1484,6 @@ namespace MAX30210EVKit
         private void dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             // Commits a Plot tick at once, so that CellValueChanged follows the click.
-            Console.WriteLine("Dirty " + dgv_Graph_Devices.IsCurrentCellDirty);
             if (dgv_Graph_Devices.IsCurrentCellDirty)
             {
                 dgv_Graph_Devices.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -1493,7 +1492,6 @@ namespace MAX30210EVKit
 
         private void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            Console.WriteLine("ValueChanged " + e.RowIndex + " " + dgv_Graph_Devices[e.ColumnIndex, e.RowIndex].Value);
             if (!_internalUpdate && e.RowIndex >= 0 && e.ColumnIndex == Plot.Index)
             {
                 UpdateDevicePlotVisibility();
@@ -1548,13 +1546,20 @@ namespace MAX30210EVKit
 
         private void dgv_Graph_Devices_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Console.WriteLine("CellClick " + e.RowIndex + " " + e.ColumnIndex + " " + dgv_Graph_Devices[e.ColumnIndex, e.RowIndex].Value + dgv_Graph_Devices.IsCurrentCellDirty+ dgv_Graph_Devices.IsCurrentCellInEditMode);
-            BeginInvoke((Action)(() => { Console.WriteLine("Later " + dgv_Graph_Devices.IsCurrentCellDirty+ dgv_Graph_Devices.IsCurrentCellInEditMode); dgv_Graph_Devices.EndEdit(); }));
+            // A click on a Plot box ticks or clears it at once (see SelectionChanged).
+            if (Plot.ReadOnly && e.RowIndex >= 0 && e.ColumnIndex == Plot.Index)
+            {
+                var cell = dgv_Graph_Devices[e.ColumnIndex, e.RowIndex];
+                cell.Value = !true.Equals(cell.Value);
+            }
         }
 
         private void dgv_Graph_Devices_SelectionChanged(object sender, EventArgs e)
         {
-            Console.WriteLine("SelectionChanged");
+            // The grid's own edit of a check box under Mono reaches the cell's value only at the
+            // next click, so the Plot boxes are left to CellClick. This runs as the rows are
+            // added, before any click.
+            Plot.ReadOnly = true;
         }
 
         private void maximTabControl_SelectedIndexChanged(object sender, EventArgs e)
