@@ -688,17 +688,15 @@ namespace MAX30210EVKit
             SendCommand("r" + deviceIndex + " " + startRegAddr.ToString("X2") + " " + endRegAddr.ToString("X2"));
 
             // The first wait and the 100 ms sleep let replies start to queue. The handle is not
-            // reset between lines, so each later wait returns at once and the loop relies on lines
-            // already being queued.
+            // reset between lines, so each later wait returns at once; the lines, about 10 ms
+            // apart, are then taken from the queue as each arrives, up to the wait time.
             Waiting_for_Response_Reg();
             Thread.Sleep(100);
 
             for (int i = 0; i < registersCount; i++)
             {
-                if (Waiting_for_Response_Reg())
+                if (Waiting_for_Response_Reg() && SpinWait.SpinUntil(() => reg_Q.TryDequeue(out response), waitTime))
                 {
-                    // If the queue is empty here, response is null and Matches throws.
-                    reg_Q.TryDequeue(out response);
 
                     Regex rx = new Regex(@"\[(.*?)\]", RegexOptions.IgnoreCase);
 
