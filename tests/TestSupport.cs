@@ -206,7 +206,7 @@ namespace MAX30210EVKit.Tests
     /// </summary>
     public sealed class App : IDisposable
     {
-        public readonly Board Board = new Board();
+        public Board Board = new Board();
         public readonly Form1 Form;
 
         public App()
