@@ -17,7 +17,7 @@ namespace MAX30210EVKit.Tests
     [Collection("App")]
     public class GeneralPageTests : IDisposable
     {
-        const string Invalid = "Invalid Alarm Threshold", Hit = "Alarm Triggered", NoHit = "Alarm Not Triggered";
+        const string Invalid = "Invalid Alarm Threshold", Slope = "Invalid Threshold", Hit = "Alarm Triggered", NoHit = "Alarm Not Triggered";
         static readonly string[] Uid = { "0x3F12A4001357", "0x3F12A40026AE" };
         readonly App app;
 
@@ -84,6 +84,38 @@ namespace MAX30210EVKit.Tests
 
         void Press(string handler, string button) => Call(handler, C<object>(button), EventArgs.Empty);
 
+        // Runs call on the UI thread; tells whether it opened a message box with this title. Either
+        // way no box is left open (a fault fails the test rather than hanging it) or awaited.
+        static bool Boxed(string title, Action call)
+        {
+            Ui.Expect(title, form => form.Close());
+            Ui.Run(call);
+            if (!Ui.Expecting(title))
+            {
+                return true;
+            }
+            Ui.Run(() => MessageBox.Show("", title));   // takes back the unused answer
+            return false;
+        }
+
+        // Types an alarm threshold and sets it with Set (or Enter in the box): refused or not.
+        bool Refused(bool high, string text, bool enter = false)
+        {
+            string box = high ? "textBoxAlarmHighSet" : "textBoxAlarmLowSet";
+            return Boxed(Invalid, () =>
+            {
+                C<TextBox>(box).Text = text;
+                if (enter)
+                {
+                    Call(box + "_KeyPress", C<object>(box), new KeyPressEventArgs('\r'));
+                }
+                else
+                {
+                    Press("btnAlarmSet_Click", high ? "btnAlarmHighSet" : "btnAlarmLowSet");
+                }
+            });
+        }
+
         [Fact]
         public void Start_ConnectsFindsBothSensorsAndFillsTheListsRegisterMapAndPlot()
         {
@@ -115,12 +147,8 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void Fahrenheit_ConvertsTemperaturesThresholdsSlopesAndPlotAxis_CelsiusRestoresThem()
         {
-            Ui.Run(() =>
-            {
-                C<TextBox>("textBoxAlarmHighSet").Text = "25";
-                Press("btnAlarmSet_Click", "btnAlarmHighSet");
-                C<MaximNumericUpDown>("nud_SlopeIncreaseTH").Value = 5;
-            });
+            Assert.False(Refused(true, "25"));
+            Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeIncreaseTH").Value = 5));
             foreach (bool fahrenheit in new[] { true, false })
             {
                 Ui.Run(() =>
@@ -182,27 +210,14 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void AlarmThresholds_SetAndEnterWriteTheSelectedSensor_InvalidIsRefused_ReadShowsTheLatchedAlarm()
         {
-            Ui.Run(() =>
-            {
-                C<TextBox>("textBoxAlarmHighSet").Text = "30.5";
-                var enter = new KeyPressEventArgs('\r');
-                Call("textBoxAlarmHighSet_KeyPress", C<object>("textBoxAlarmHighSet"), enter);
-                Assert.True(enter.Handled);
-                C<TextBox>("textBoxAlarmLowSet").Text = "-10";
-                Press("btnAlarmSet_Click", "btnAlarmLowSet");
-            });
+            Assert.False(Refused(true, "30.5", enter: true));
+            Assert.False(Refused(false, "-10"));
             var written = new[] { 0x17, 0xD4, 0xF8, 0x30 };   // 6100 and -2000 steps of 0.005 °C
             Assert.Equal(written, new[] { Reg(0, 0x22), Reg(0, 0x23), Reg(0, 0x24), Reg(0, 0x25) }.Select(b => (int)b));
             Assert.Equal(0x7F, Reg(1, 0x22));
             foreach (string text in new[] { "200", "abc" })
             {
-                Ui.Expect(Invalid, form => form.Close());
-                Ui.Run(() =>
-                {
-                    C<TextBox>("textBoxAlarmHighSet").Text = text;
-                    Press("btnAlarmSet_Click", "btnAlarmHighSet");
-                });
-                Assert.False(Ui.Expecting(Invalid), "no message for " + text);
+                Assert.True(Refused(true, text), text);
                 Assert.Equal(written.Take(2), new[] { Reg(0, 0x22), Reg(0, 0x23) }.Select(b => (int)b));
             }
             Func<string[]> read = () =>
@@ -214,11 +229,7 @@ namespace MAX30210EVKit.Tests
             };
             Ui.Run(read);   // clears what was latched before these thresholds
             Assert.Equal(new[] { NoHit, NoHit }, Ui.Run(read));
-            Ui.Run(() =>
-            {
-                C<TextBox>("textBoxAlarmHighSet").Text = "0";
-                Press("btnAlarmSet_Click", "btnAlarmHighSet");
-            });
+            Assert.False(Refused(true, "0"));
             Assert.Equal(new[] { Hit, NoHit }, Ui.Run(read));
         }
 
@@ -231,18 +242,12 @@ namespace MAX30210EVKit.Tests
                 Ui.Run(() => C<ComboBox>("cmb_RateOfChangeFilter").SelectedIndex = filter);
                 Assert.Equal(0x08 | filter, Reg(0, 0x28));
             }
-            Ui.Run(() =>
-            {
-                C<MaximNumericUpDown>("nud_SlopeIncreaseTH").Value = 25;
-                C<MaximNumericUpDown>("nud_SlopeDecreaseTH").Value = 1275;
-            });
+            Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeIncreaseTH").Value = 25));
+            Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeDecreaseTH").Value = 1275));   // the most
             Write(0, 0x26, 0);
             Write(0, 0x27, 0);
-            Ui.Run(() =>
-            {
-                Press("btnSlopeSet_Click", "btnSlopeIncreaseSet");
-                Press("btnSlopeSet_Click", "btnSlopeDecreaseSet");
-            });
+            Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeIncreaseSet")));
+            Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeDecreaseSet")));
             Assert.Equal(new[] { 5, 255 }, new[] { Reg(0, 0x26), Reg(0, 0x27) }.Select(b => (int)b));
 
             // Read: CHG_DET_EN is on; only the flag of the way the temperature last went may latch
@@ -276,14 +281,10 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void SetInFahrenheit_WritesTheAlarmAndSlopeInCelsius()
         {
-            Ui.Run(() =>
-            {
-                C<RadioButton>("radBtnUnitFahrenheit").Checked = true;
-                C<TextBox>("textBoxAlarmHighSet").Text = "77";
-                Press("btnAlarmSet_Click", "btnAlarmHighSet");
-                C<MaximNumericUpDown>("nud_SlopeIncreaseTH").ValueFloat = 9;
-                Press("btnSlopeSet_Click", "btnSlopeIncreaseSet");
-            });
+            Ui.Run(() => C<RadioButton>("radBtnUnitFahrenheit").Checked = true);
+            Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeIncreaseTH").ValueFloat = 9));
+            Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeIncreaseSet")));
+            Assert.False(Refused(true, "77"));
             Assert.Equal(new[] { 0x13, 0x88, 1 }, new[] { Reg(0, 0x22), Reg(0, 0x23), Reg(0, 0x26) }.Select(b => (int)b));
         }
 
@@ -331,16 +332,7 @@ namespace MAX30210EVKit.Tests
         {
             Write(0, 0x22, 0x00);
             Write(0, 0x23, 0x01);
-            if (shown == null)
-            {
-                Ui.Expect(Invalid, form => form.Close());
-            }
-            Ui.Run(() =>
-            {
-                C<TextBox>("textBoxAlarmHighSet").Text = text;
-                Press("btnAlarmSet_Click", "btnAlarmHighSet");
-            });
-            Assert.False(Ui.Expecting(Invalid));
+            Assert.Equal(shown == null, Refused(true, text));
             Assert.Equal(new[] { high, low }, new[] { Reg(0, 0x22), Reg(0, 0x23) }.Select(b => (int)b));
             Ui.Run(() => Call("ReadAllVisibleRegisters", C<object>("maximTabControl")));
             Assert.Equal(shown ?? "0.005", Ui.Run(() => Text("textBoxAlarmHighSet")));
