@@ -19,11 +19,6 @@ namespace MAX30210EVKit.Tests
 
         int DeviceRows => Ui.Run(() => Priv.Get<DataGridView>(app.Form, "dgv_Devices").Rows.Count);
 
-        static bool Within(int seconds, Func<bool> condition)
-        {
-            return SpinWait.SpinUntil(condition, TimeSpan.FromSeconds(seconds));
-        }
-
         [Fact]
         public void DisconnectStaysOffUntilConnect()
         {
@@ -37,17 +32,17 @@ namespace MAX30210EVKit.Tests
             Assert.True(app.Serial.IsConnected());
             Assert.Equal(2, app.Serial.Devices.Count);
             Assert.Equal(2, DeviceRows);
-            Assert.True(Within(5, () => Status == "Connected"));
+            Ui.Until(() => Status == "Connected", "Connected", 5);
         }
 
         [Fact]
         public void UnpluggedBoardIsFoundAgainWhenPluggedIn()
         {
             app.Board.Dispose();
-            Assert.True(Within(10, () => Status == "Not Connected" && DeviceRows == 0));
+            Ui.Until(() => Status == "Not Connected" && DeviceRows == 0, "the unplugged board to go", 10);
 
             app.Board = new Board();
-            Assert.True(Within(15, () => Status == "Connected" && DeviceRows == 2));
+            Ui.Until(() => Status == "Connected" && DeviceRows == 2, "the board to be found again", 15);
             Assert.Equal(2, app.Serial.Devices.Count);
         }
     }

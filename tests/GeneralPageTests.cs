@@ -32,16 +32,8 @@ namespace MAX30210EVKit.Tests
             {
                 C<RadioButton>("radBtnUnitFahrenheit").Checked = false;
                 C<RadioButton>("radBtnUnitCelsius").Checked = true;
-                var rate = C<ComboBox>("combBoxRefreshRate");
-                if (rate.SelectedIndex != 0)
-                {
-                    rate.SelectedIndex = 0;
-                }
             });
-            Write(0, 0x11, 1);
-            Write(1, 0x11, 1);
-            Select(0);
-            Ui.Run(() => Call("ReadAllVisibleRegisters", C<object>("maximTabControl")));
+            app.Restore();
         }
 
         // A Form1 member by name; use on the UI thread.
@@ -51,35 +43,10 @@ namespace MAX30210EVKit.Tests
 
         string Text(string name) => C<Control>(name).Text;
 
-        byte Reg(int device, int address) => app.Serial.ReadRegister(device, (byte)address);
-
-        void Write(int device, int address, int value) => app.Serial.WriteRegister(device, (byte)address, (byte)value);
-
-        static void Until(Func<bool> done, string what)
-        {
-            var end = DateTime.Now.AddSeconds(10);
-            while (!Ui.Run(done))
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Thread.Sleep(50);
-            }
-        }
-
         static decimal Number(object text, string unit)
         {
             Assert.EndsWith(unit, (string)text);
             return decimal.Parse(((string)text).Substring(0, ((string)text).Length - unit.Length), NumberStyles.Number, CultureInfo.CurrentCulture);
-        }
-
-        // Selects a row of dgv_Devices as a click does, and waits for the deferred selection.
-        void Select(int row)
-        {
-            Ui.Run(() =>
-            {
-                var grid = C<DataGridView>("dgv_Devices");
-                grid.CurrentCell = grid[0, row];
-            });
-            Until(() => C<OT12>("selectedDevice")?.DeviceIndex == row && Text("lblSelectedDevice") == Uid[row], "sensor " + row);
         }
 
         void Press(string handler, string button) => Call(handler, C<object>(button), EventArgs.Empty);
@@ -182,9 +149,9 @@ namespace MAX30210EVKit.Tests
         {
             Assert.Equal("1 Second", Ui.Run(() => C<ComboBox>("combBoxRefreshRate").Items[0]));
             Ui.Run(() => C<ComboBox>("combBoxRefreshRate").SelectedIndex = 1);
-            Assert.Equal(7, Reg(0, 0x29) & 0x0F);   // TEMP_PERIOD 7: 2 s
+            Assert.Equal(7, app.Reg(0, 0x29) & 0x0F);   // TEMP_PERIOD 7: 2 s
             Ui.Run(() => C<DataGridView>("dgv_Devices")[2, 1].Value = "stale");
-            Until(() => (string)C<DataGridView>("dgv_Devices")[2, 1].Value != "stale", "a streamed temperature");
+            Ui.Until(() => Ui.Run(() => (string)C<DataGridView>("dgv_Devices")[2, 1].Value != "stale"), "a streamed temperature");
         }
 
         [Fact]
@@ -193,9 +160,9 @@ namespace MAX30210EVKit.Tests
             int[] values = { 0x0F, 0xA0, 0xFC, 0x18, 3, 7, 0x0D };   // 20 °C, -5 °C, 15 and 35 m°C, CHG_DET_EN + filter 5
             for (int i = 0; i < values.Length; i++)
             {
-                Write(1, 0x22 + i, values[i]);
+                app.Write(1, 0x22 + i, values[i]);
             }
-            Select(1);
+            app.SelectDevice(1);
             Ui.Run(() =>
             {
                 Assert.Equal(new[] { "0x49", "Connected", "20.000", "-5.000" },
@@ -213,12 +180,12 @@ namespace MAX30210EVKit.Tests
             Assert.False(Refused(true, "30.5", enter: true));
             Assert.False(Refused(false, "-10"));
             var written = new[] { 0x17, 0xD4, 0xF8, 0x30 };   // 6100 and -2000 steps of 0.005 °C
-            Assert.Equal(written, new[] { Reg(0, 0x22), Reg(0, 0x23), Reg(0, 0x24), Reg(0, 0x25) }.Select(b => (int)b));
-            Assert.Equal(0x7F, Reg(1, 0x22));
+            Assert.Equal(written, new[] { app.Reg(0, 0x22), app.Reg(0, 0x23), app.Reg(0, 0x24), app.Reg(0, 0x25) }.Select(b => (int)b));
+            Assert.Equal(0x7F, app.Reg(1, 0x22));
             foreach (string text in new[] { "200", "abc" })
             {
                 Assert.True(Refused(true, text), text);
-                Assert.Equal(written.Take(2), new[] { Reg(0, 0x22), Reg(0, 0x23) }.Select(b => (int)b));
+                Assert.Equal(written.Take(2), new[] { app.Reg(0, 0x22), app.Reg(0, 0x23) }.Select(b => (int)b));
             }
             Func<string[]> read = () =>
             {
@@ -236,19 +203,19 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void RateOfChange_FilterAndSlopeSetWriteTheirRegisters_ReadShowsTheSlopeFlags()
         {
-            Write(0, 0x28, 0x08);
+            app.Write(0, 0x28, 0x08);
             foreach (int filter in new[] { 5, 1 })
             {
                 Ui.Run(() => C<ComboBox>("cmb_RateOfChangeFilter").SelectedIndex = filter);
-                Assert.Equal(0x08 | filter, Reg(0, 0x28));
+                Assert.Equal(0x08 | filter, app.Reg(0, 0x28));
             }
             Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeIncreaseTH").Value = 25));
             Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeDecreaseTH").Value = 1275));   // the most
-            Write(0, 0x26, 0);
-            Write(0, 0x27, 0);
+            app.Write(0, 0x26, 0);
+            app.Write(0, 0x27, 0);
             Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeIncreaseSet")));
             Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeDecreaseSet")));
-            Assert.Equal(new[] { 5, 255 }, new[] { Reg(0, 0x26), Reg(0, 0x27) }.Select(b => (int)b));
+            Assert.Equal(new[] { 5, 255 }, new[] { app.Reg(0, 0x26), app.Reg(0, 0x27) }.Select(b => (int)b));
 
             // Read: CHG_DET_EN is on; only the flag of the way the temperature last went may latch
             // (threshold 0), the other is barred (255), until the allowed one shows.
@@ -257,8 +224,8 @@ namespace MAX30210EVKit.Tests
             for (int rising = 0, tries = 0; ; tries++)
             {
                 Assert.True(tries < 40, "no slope flag latched");
-                Write(0, 0x26, rising > 0 ? 0 : 255);
-                Write(0, 0x27, rising < 0 ? 0 : 255);
+                app.Write(0, 0x26, rising > 0 ? 0 : 255);
+                app.Write(0, 0x27, rising < 0 ? 0 : 255);
                 device.ReadRegister(0);
                 Thread.Sleep(300);
                 var (now, hits) = Ui.Run(() =>
@@ -285,7 +252,7 @@ namespace MAX30210EVKit.Tests
             Assert.False(Boxed(Slope, () => C<MaximNumericUpDown>("nud_SlopeIncreaseTH").ValueFloat = 9));
             Assert.False(Boxed(Slope, () => Press("btnSlopeSet_Click", "btnSlopeIncreaseSet")));
             Assert.False(Refused(true, "77"));
-            Assert.Equal(new[] { 0x13, 0x88, 1 }, new[] { Reg(0, 0x22), Reg(0, 0x23), Reg(0, 0x26) }.Select(b => (int)b));
+            Assert.Equal(new[] { 0x13, 0x88, 1 }, new[] { app.Reg(0, 0x22), app.Reg(0, 0x23), app.Reg(0, 0x26) }.Select(b => (int)b));
         }
 
         [Theory]
@@ -299,9 +266,9 @@ namespace MAX30210EVKit.Tests
             Ui.Run(() => app.Form.RegInfo[key] = new RegisterInfo(0x28, index, width));
             try
             {
-                Write(0, 0x28, before);
+                app.Write(0, 0x28, before);
                 Ui.Run(() => Call("RegisterSet", key, (byte)value));
-                Assert.Equal(after, Reg(0, 0x28));
+                Assert.Equal(after, app.Reg(0, 0x28));
                 Assert.Equal(value, Ui.Run(() => (byte)Call("RegisterGet", key)));
             }
             finally
@@ -330,10 +297,10 @@ namespace MAX30210EVKit.Tests
         [InlineData("-163.8401", 0x00, 0x01, null)]
         public void AlarmRegisterConversion_KeepsToItsLimits(string text, int high, int low, string shown)
         {
-            Write(0, 0x22, 0x00);
-            Write(0, 0x23, 0x01);
+            app.Write(0, 0x22, 0x00);
+            app.Write(0, 0x23, 0x01);
             Assert.Equal(shown == null, Refused(true, text));
-            Assert.Equal(new[] { high, low }, new[] { Reg(0, 0x22), Reg(0, 0x23) }.Select(b => (int)b));
+            Assert.Equal(new[] { high, low }, new[] { app.Reg(0, 0x22), app.Reg(0, 0x23) }.Select(b => (int)b));
             Ui.Run(() => Call("ReadAllVisibleRegisters", C<object>("maximTabControl")));
             Assert.Equal(shown ?? "0.005", Ui.Run(() => Text("textBoxAlarmHighSet")));
         }

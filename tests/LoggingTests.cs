@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -45,12 +44,8 @@ namespace MAX30210EVKit.Tests
             Click();
             Assert.True(Checked);
 
-            var watch = Stopwatch.StartNew();
-            string[] lines;
-            while ((lines = Lines(path)).Length < head + 3 && watch.ElapsedMilliseconds < 10000)
-            {
-                Thread.Sleep(50);
-            }
+            string[] lines = null;
+            Ui.Until(() => (lines = Lines(path)).Length >= head + 3, "three rows");
             var expected = new[] { "Device List", "Device Number,Address,Unique ID" }
                 .Concat(devices.Select(d => $"{d.DeviceIndex},0x{d.I2CAddress:X2},0x{d.RomCode:X12}"))
                 .Concat(new[] { "Temperature Log", "Time (s)" + string.Concat(devices.Select(d => $",Device {d.DeviceIndex} Temperature (°C)")) });

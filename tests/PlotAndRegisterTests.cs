@@ -35,11 +35,6 @@ namespace MAX30210EVKit.Tests
             Ui.Run(() =>
             {
                 Call("StopPlotting");
-                var rate = C<ComboBox>("combBoxRefreshRate");
-                if (rate.SelectedIndex != 0)
-                {
-                    rate.SelectedIndex = 0;
-                }
                 All.Checked = true;
                 foreach (DataGridViewRow row in Graph.Rows)
                 {
@@ -54,12 +49,7 @@ namespace MAX30210EVKit.Tests
             });
             DisableSplash = true;
             Priv.Call(Priv.Get<object>(Settings, "Default"), "Save");
-            for (int i = 0; i < app.Serial.Devices.Count; i++)
-            {
-                Write(i, 0x11, 1);
-            }
-            SelectDevice(0);
-            Ui.Run(() => Call("ReadAllVisibleRegisters", C<object>("maximTabControl")));
+            app.Restore();
             File.Delete(path);
         }
 
@@ -90,31 +80,6 @@ namespace MAX30210EVKit.Tests
         {
             get => Priv.Get<bool>(Priv.Get<object>(Settings, "Default"), "DisableSplash");
             set => Priv.Set(Priv.Get<object>(Settings, "Default"), "DisableSplash", value);
-        }
-
-        byte Reg(int device, int address) => app.Serial.ReadRegister(device, (byte)address);
-
-        void Write(int device, int address, int value) => app.Serial.WriteRegister(device, (byte)address, (byte)value);
-
-        static void Until(Func<bool> done, string what, int seconds = 10)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                Thread.Sleep(50);
-            }
-        }
-
-        // Selects a row of dgv_Devices as a click does, and waits for the deferred selection.
-        void SelectDevice(int row)
-        {
-            Ui.Run(() =>
-            {
-                var grid = C<DataGridView>("dgv_Devices");
-                grid.CurrentCell = grid[0, row];
-            });
-            Until(() => app.Get<OT12>("selectedDevice")?.DeviceIndex == row, "sensor " + row);
         }
 
         // Selects the register map row of this address, as a click on it does.
@@ -153,9 +118,9 @@ namespace MAX30210EVKit.Tests
             Click("btnGraphStart_Click");
             Assert.False(Enabled("btnGraphStart"));
             Assert.True(Enabled("btnGraphStop"));
-            Until(() => Points()[0].Length > 0, "a first point");
+            Ui.Until(() => Points()[0].Length > 0, "a first point");
             var watch = Stopwatch.StartNew();
-            Until(() => Points()[0].Length > 1, "a second point");
+            Ui.Until(() => Points()[0].Length > 1, "a second point");
             Assert.InRange(watch.Elapsed.TotalSeconds, 1.6, 3);
             var points = Points();
             Assert.Equal(app.Serial.Devices.Count, points.Count);
@@ -173,7 +138,7 @@ namespace MAX30210EVKit.Tests
             Ui.Run(() => P.SetXAxisLimit(0, 2));
             Click("btnGraphReset_Click");
             Click("btnGraphStart_Click");
-            Until(() => !app.Get<bool>("plotting"), "the plot to fill");
+            Ui.Until(() => !app.Get<bool>("plotting"), "the plot to fill");
             Assert.Equal(new[] { 0.0, 1.0, 2.0 }, Points()[0].Select(p => p.Item1));
             Assert.True(Enabled("btnGraphStart"));
             Assert.False(Enabled("btnGraphStop"));
@@ -184,7 +149,7 @@ namespace MAX30210EVKit.Tests
         {
             Click("btnGraphReset_Click");
             Click("btnGraphStart_Click");
-            Until(() => Points()[0].Length > 0, "a point");
+            Ui.Until(() => Points()[0].Length > 0, "a point");
             Click("btnGraphStop_Click");
             Assert.True(Enabled("btnGraphStart"));
             Assert.False(Enabled("btnGraphStop"));
@@ -269,9 +234,9 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void SelectingARegister_ReadsItFromTheSelectedSensorAndShowsItsFieldsAndBits()
         {
-            Write(0, 0x28, 0x00);
-            Write(1, 0x28, 0x0B);
-            SelectDevice(1);
+            app.Write(0, 0x28, 0x00);
+            app.Write(1, 0x28, 0x0B);
+            app.SelectDevice(1);
             int row = SelectRegister(0x28);
             Assert.Equal("0x0B", Shows(row));
             Assert.Equal(new[] { "Bit[2:0] RATE_CHANGE", "Bit[3] CHG_DET_EN" },
@@ -282,13 +247,13 @@ namespace MAX30210EVKit.Tests
         [Fact]
         public void BitClicksThenWrite_ChangeTheSensorsRegister()
         {
-            Write(0, 0x28, 0x01);
+            app.Write(0, 0x28, 0x01);
             int row = SelectRegister(0x28);
             Click("lblBit_Click", app.Get<Label>("lblBit0"));
             Click("lblBit_Click", app.Get<Label>("lblBit3"));
-            Assert.Equal(0x01, Reg(0, 0x28));   // not written before Write
+            Assert.Equal(0x01, app.Reg(0, 0x28));   // not written before Write
             Click("btnRegMapWrite_Click");
-            Assert.Equal(0x08, Reg(0, 0x28));
+            Assert.Equal(0x08, app.Reg(0, 0x28));
             Assert.Equal("0x08", Shows(row));
             Assert.Equal("RATE_CHANGE RATE_CHANGE RATE_CHANGE CHG_DET_EN* BIT_4 BIT_5 BIT_6 BIT_7", Bits());
         }
@@ -297,7 +262,7 @@ namespace MAX30210EVKit.Tests
         public void Read_ShowsTheSelectedRegisterChangedBehindTheProgramsBack()
         {
             int row = SelectRegister(0x28);
-            Write(0, 0x28, 0x05);
+            app.Write(0, 0x28, 0x05);
             Click("btnRegMapRead_Click");
             Assert.Equal("0x05", Shows(row));
             Assert.Equal("RATE_CHANGE* RATE_CHANGE RATE_CHANGE* CHG_DET_EN BIT_4 BIT_5 BIT_6 BIT_7", Bits());
@@ -307,8 +272,8 @@ namespace MAX30210EVKit.Tests
         public void ReadAll_ShowsEveryRegisterOfTheSelectedSensor()
         {
             int row = SelectRegister(0x28);
-            Write(0, 0x26, 0x33);
-            Write(0, 0x28, 0x0A);
+            app.Write(0, 0x26, 0x33);
+            app.Write(0, 0x28, 0x0A);
             Click("btn_ReadAll_Click");
             Assert.Equal("0x33", Shows(row - 2));
             Assert.Equal("0x0A", Shows(row));
@@ -358,7 +323,7 @@ namespace MAX30210EVKit.Tests
                 form.Show();
                 return form;
             });
-            Until(() => Ui.Run(() => !splash.Visible), "the splash to close", 5);
+            Ui.Until(() => Ui.Run(() => !splash.Visible), "the splash to close", 5);
             Assert.InRange(watch.Elapsed.TotalSeconds, 0.9, 3);
         }
 

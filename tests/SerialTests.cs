@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -137,12 +136,8 @@ namespace MAX30210EVKit.Tests
             try
             {
                 ser.SetTemperatureContinous(0, end, 3);
-                var watch = Stopwatch.StartNew();
-                (decimal[] temps, int[] statuses, int[] alarms) sweep;
-                while ((sweep = ser.GetTemperatureContinous(0, end)).temps == null && watch.ElapsedMilliseconds < 3000)
-                {
-                    Thread.Sleep(20);
-                }
+                (decimal[] temps, int[] statuses, int[] alarms) sweep = default;
+                Ui.Until(() => (sweep = ser.GetTemperatureContinous(0, end)).temps != null, "a full sweep", 3);
                 Assert.NotNull(sweep.temps);
                 for (int i = 0; i <= end; i++)
                 {

@@ -135,6 +135,17 @@ namespace MAX30210EVKit.Tests
             _invoker.Invoke(call);
         }
 
+        /// <summary>Waits, polling from the test's thread, until done holds; fails after the time.</summary>
+        public static void Until(Func<bool> done, string what, int seconds = 10)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                Xunit.Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
         /// <summary>Answers the next window with this title once it opens.</summary>
         public static void Expect(string title, Action<Form> answer)
         {
@@ -233,6 +244,44 @@ namespace MAX30210EVKit.Tests
         public object Call(string name, params object[] args)
         {
             return Ui.Run(() => Priv.Call(Form, name, args));
+        }
+
+        public byte Reg(int device, int address) => Serial.ReadRegister(device, (byte)address);
+
+        public void Write(int device, int address, int value) => Serial.WriteRegister(device, (byte)address, (byte)value);
+
+        /// <summary>Selects a row of dgv_Devices as a click does, and waits for the deferred selection.</summary>
+        public void SelectDevice(int row)
+        {
+            string uid = "0x" + Serial.Devices[row].RomCode.ToString("X12");
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<DataGridView>(Form, "dgv_Devices");
+                grid.CurrentCell = grid[0, row];
+            });
+            Ui.Until(() => Get<OT12>("selectedDevice")?.DeviceIndex == row && Get<Label>("lblSelectedDevice").Text == uid, "sensor " + row);
+        }
+
+        /// <summary>
+        /// Puts back what the tests share: "1 Second", every sensor reset (RESET, 0x11 bit 0) and
+        /// sensor 0 selected, with its settings read into the General page.
+        /// </summary>
+        public void Restore()
+        {
+            Ui.Run(() =>
+            {
+                var rate = Priv.Get<ComboBox>(Form, "combBoxRefreshRate");
+                if (rate.SelectedIndex != 0)
+                {
+                    rate.SelectedIndex = 0;
+                }
+            });
+            for (int i = 0; i < Serial.Devices.Count; i++)
+            {
+                Write(i, 0x11, 1);
+            }
+            SelectDevice(0);
+            Call("ReadAllVisibleRegisters", Get<object>("maximTabControl"));
         }
 
         public void Dispose()
