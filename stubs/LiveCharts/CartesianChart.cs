@@ -1,4 +1,5 @@
 // Stand-in for the chart library's WinForms chart: keeps axes and series and paints each visible series as a plain line.
+// Like the real chart, it redraws by itself when its series or axes change: a short timer repaints it while it is shown.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -21,11 +22,30 @@ namespace LiveCharts.WinForms
         public bool DisableAnimations { get; set; }
         public TimeSpan AnimationsSpeed { get; set; }
 
+        readonly Timer redraw = new Timer { Interval = 200 };
+
         public CartesianChart()
         {
             BackColor = Color.White;
             DoubleBuffered = true;
             ResizeRedraw = true;
+            redraw.Tick += (s, e) =>
+            {
+                if (Visible)
+                {
+                    Invalidate();
+                }
+            };
+            redraw.Start();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                redraw.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         protected override void OnPaint(PaintEventArgs e)
