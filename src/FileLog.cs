@@ -1,6 +1,7 @@
 using LiveCharts;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -130,13 +131,14 @@ namespace MAX30210EVKit
 
         public void WriteTemperatures(List<OT12> devices, List<decimal> temperaturesC, List<int> statuses)
         {
-            Write(Time + "");
+            Write(Time.ToString(CultureInfo.InvariantCulture));
             foreach (OT12 device in devices)
             {
                 // Status and temperature lists are indexed by DeviceIndex, not by position in
                 // devices, so both must have an entry at every index used. A nonzero status writes
-                // the failure marker instead of a value.
-                string value = (statuses[device.DeviceIndex] == 0) ? temperaturesC[device.DeviceIndex].ToString("N3") : "---.---";
+                // the failure marker instead of a value. Values take a dot whatever the culture, so
+                // that they keep to their comma-separated columns.
+                string value = (statuses[device.DeviceIndex] == 0) ? temperaturesC[device.DeviceIndex].ToString("N3", CultureInfo.InvariantCulture) : "---.---";
                 Write("," + value);
             }
             WriteLine("");
@@ -155,7 +157,7 @@ namespace MAX30210EVKit
                 // back in range is still written.
                 if (cVals[k].Item1 <= maxXValue)
                 {
-                    Write(cVals[k].Item1 + "");
+                    Write(cVals[k].Item1.ToString(CultureInfo.InvariantCulture));
                     foreach (OT12 device in devices)
                     {
                         ValueTuple<double, double, double> vals = chartValueSeriesList[device.DeviceIndex][k];
@@ -165,7 +167,7 @@ namespace MAX30210EVKit
                         if (isFahrenheit) vals = new ValueTuple<double, double, double>(vals.Item1, Temperature.CelsiusToFahrenheit(vals.Item2), vals.Item3);
                         // NaN marks a missing sample and is written as the same marker used for
                         // failed readings.
-                        string value = (!double.IsNaN(vals.Item2)) ? vals.Item2.ToString("N3") : "---.---";
+                        string value = (!double.IsNaN(vals.Item2)) ? vals.Item2.ToString("N3", CultureInfo.InvariantCulture) : "---.---";
 
                         Write("," + value);
                     }
@@ -186,6 +188,8 @@ namespace MAX30210EVKit
             {
                 outputStream.Flush();
                 outputStream.Close();
+                // Cleared, so that a later Close (as from Disable) finds nothing left to flush.
+                outputStream = null;
             }
         }
 

@@ -100,7 +100,8 @@ namespace MAX30210EVKit
             
             timer1.Start();
             // The queue is created only after device discovery and after the data handler thread
-            // has started. It is recreated on every reconnect and rescan, after FindAllDevices.
+            // has started. It is recreated on every reconnect, and on a rescan that finds a different
+// number of devices, after FindAllDevices.
             ser.Create_Queue();
             Initialize_SampleRateControls();
             
@@ -131,9 +132,11 @@ namespace MAX30210EVKit
 
         private void TemperatureUpdate_Thread()
         {
-            try
+            // The catch sits inside the loop, so a failed poll or update is logged and the next
+            // one goes on.
+            while (isTempThread_Active)
             {
-                while (isTempThread_Active)
+                try
                 {
                     // Polls every device from index 0 to Count - 1. Devices, and the lists derived
                     // from it, are shared with the UI thread and replaced on rescan; _searching is
@@ -197,10 +200,10 @@ namespace MAX30210EVKit
                         Thread.Sleep(2);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
@@ -670,7 +673,7 @@ namespace MAX30210EVKit
 
             // Also clears the flag on a non-client mouse-down, so a title-bar click that never
             // starts a move does not leave formMoving set.
-            if (m.Msg == 0xA3)
+            if (m.Msg == 0xA1)
             {
                 formMoving = false;
             }
@@ -690,7 +693,14 @@ namespace MAX30210EVKit
         private void btnFindDevices_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            int previousCount = ser.Devices.Count;
             FindAllDevices();
+            // As on a reconnect, a different number of devices rebuilds the queue and the rate options.
+            if (ser.Devices.Count != previousCount)
+            {
+                ser.Create_Queue();
+                Initialize_SampleRateControls();
+            }
             combBoxRefreshRate_SelectedIndexChanged(null, null);
             GetAllTemperatures();
             UpdateDeviceList();
@@ -1063,15 +1073,20 @@ namespace MAX30210EVKit
         {
             RegisterInfo curRegInfo = RegInfo[sender];
 
-            // selectedDevice is dereferenced without a null check. Callers reach this from control
-            // events, and an unknown sender throws KeyNotFoundException from RegInfo.
-            byte TempRegValue = selectedDevice.ReadRegister(curRegInfo.RegAddr);
+            // Callers reach this from control events, with or without a device selected: with none
+            // there is nothing to write. An unknown sender throws KeyNotFoundException from RegInfo.
+            var device = selectedDevice;
+            if (device == null)
+            {
+                return;
+            }
+            byte TempRegValue = device.ReadRegister(curRegInfo.RegAddr);
             // Here Mask is applied as the bits to keep, the inverse of the field. selectedValue is
             // shifted without masking, so a value wider than the field overwrites neighbouring
             // bits. This is a read-modify-write, so the other fields of the register keep their
             // current device values.
             TempRegValue = (byte)((TempRegValue & curRegInfo.Mask) | (selectedValue << curRegInfo.ShiftAmount));
-            selectedDevice.WriteRegister(curRegInfo.RegAddr, TempRegValue);
+            device.WriteRegister(curRegInfo.RegAddr, TempRegValue);
         }
 
         private byte RegisterGet(object sender)

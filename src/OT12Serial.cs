@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -360,8 +361,8 @@ namespace MAX30210EVKit
             WaitHandle_Reset_FindDevice();
             SendCommand("s");
 
-            // Only the count line is awaited. The per-device lines are read from the queue after a
-            // fixed delay, without waiting on their handle.
+            // Only the count line is awaited on its handle. The per-device lines are read from the
+            // queue after a fixed delay.
             bool echo_status = Waiting_for_Response();
 
             if (echo_status == true)
@@ -369,8 +370,8 @@ namespace MAX30210EVKit
                 getDeviceCount_Q.TryDequeue(out response);
                 // For a count reply of "2 devices:", this leaves "2", which is parsed as decimal.
                 response = response.Replace(" devices:", string.Empty);
-                // This 1500 ms delay gives the "s1" lines time to arrive. If a line has not
-                // arrived, TryDequeue leaves response null and Matches throws.
+                // This 1500 ms delay gives the "s1" lines time to arrive; a line that has not
+                // arrived by then is awaited below, up to the wait time.
                 Thread.Sleep(1500);
 
                 device_count = 0;
@@ -382,9 +383,8 @@ namespace MAX30210EVKit
 
                 for (int i = 0; i < device_count; i++)
                 {
-                    if (echo_status)
+                    if (echo_status && SpinWait.SpinUntil(() => getDevices_Q.TryDequeue(out response), waitTime))
                     {
-                        getDevices_Q.TryDequeue(out response);
 
                         MatchCollection matches = rx.Matches(response);
                         // Each device line needs three bracketed fields: index, 7-bit address and
@@ -453,9 +453,8 @@ namespace MAX30210EVKit
                         string s_status = matches[3].Value.Trim(charsToRemove);
 
                         int index = Convert.ToInt32(s_index, 16);
-                        // Convert.ToDecimal uses the current culture, so "23.8" can fail or
-                        // misparse where the decimal separator is a comma.
-                        temp = Convert.ToDecimal(s_temp);
+                        // The board sends a dot as the decimal separator, whatever the culture.
+                        temp = Convert.ToDecimal(s_temp, CultureInfo.InvariantCulture);
                         int status1 = Convert.ToInt32(s_status);
                         int alarm1 = Convert.ToInt32(s_alarm);
 
@@ -476,8 +475,8 @@ namespace MAX30210EVKit
         //             t 1: [1] [25.2] [1]
         public (decimal[] temperaturesC, int[] statuses, int[] alarms) GetTemperature(int startDeviceIndex, int endDeviceIndex)
         {
-            // For start 2 and end 5 this gives 4 slots. The slot index j is compared with the
-            // device index in each reply, so replies only match when start is 0.
+            // For start 2 and end 5 this gives 4 slots. Slot j holds the reply for device
+            // start + j.
             int device_Count = endDeviceIndex - startDeviceIndex + 1;
             decimal[] temps = new decimal[device_Count];
             int[] statuses = new int[device_Count];
@@ -497,9 +496,9 @@ namespace MAX30210EVKit
                 for (int j = 0; j < device_Count; j++)
                 {
                     // The first pass waits on the handle that was already set, so it does not
-                    // block. A later device whose line arrived before that reset can still be
-                    // consumed on the next pass, because the queue keeps the line.
-                    bool echo_statusGetTemp = Waiting_for_Response_GetTemp();
+                    // block. A line already queued is taken without a wait: lines that arrived
+                    // together set the handle only once before its reset.
+                    bool echo_statusGetTemp = !getTemp_Q.IsEmpty || Waiting_for_Response_GetTemp();
                     WaitHandle_Reset_GetTemp();
 
                     if (echo_statusGetTemp)
@@ -520,13 +519,13 @@ namespace MAX30210EVKit
                                 string s_status = matches[3].Value.Trim(charsToRemove);
 
                                 int index = Convert.ToInt32(s_index, 16);
-                                decimal temp = Convert.ToDecimal(s_temp);
+                                decimal temp = Convert.ToDecimal(s_temp, CultureInfo.InvariantCulture);
                                 int status = Convert.ToInt32(s_status);
                                 int alarm = Convert.ToInt32(s_alarm);
 
-                                temps[j] = index == j ? temp : decimal.Zero;
-                                statuses[j] = index == j ? status : 2;
-                                alarms[j] = index == j ? alarm : 1;
+                                temps[j] = index == startDeviceIndex + j ? temp : decimal.Zero;
+                                statuses[j] = index == startDeviceIndex + j ? status : 2;
+                                alarms[j] = index == startDeviceIndex + j ? alarm : 1;
                             }
                             else
                             {
@@ -598,20 +597,21 @@ namespace MAX30210EVKit
                         string s_status = matches[3].Value.Trim(charsToRemove);
 
                         int index = Convert.ToInt32(s_index, 16);
-                        decimal temp = Convert.ToDecimal(s_temp);
+                        decimal temp = Convert.ToDecimal(s_temp, CultureInfo.InvariantCulture);
                         int status = Convert.ToInt32(s_status);
                         int alarm = Convert.ToInt32(s_alarm);
 
-                        if (index != i)
+                        // Slot i holds the reply for device start + i.
+                        if (index != startDeviceIndex + i)
                         {
                             Console.WriteLine("Stream order mismatch = {0}\t{1}", index.ToString(), i.ToString());
                         }
 
-                        temps[i] = index == i ? temp : decimal.Zero;
-                        statuses[i] = index == i ? status : 2;
+                        temps[i] = index == startDeviceIndex + i ? temp : decimal.Zero;
+                        statuses[i] = index == startDeviceIndex + i ? status : 2;
                         // Unlike the one-shot reads, a mismatched index here sets the alarm to 2,
                         // not 1.
-                        alarms[i] = index == i ? alarm : 2;
+                        alarms[i] = index == startDeviceIndex + i ? alarm : 2;
                     }
                     else
                     {
@@ -916,8 +916,8 @@ namespace MAX30210EVKit
                         getSettings_Q.TryDequeue(out response);
 
                     WaitHandle_Reset();
-                    // Drains the queue until the closing "*" line. This loop has no timeout, so it
-                    // spins until that line arrives.
+                    // Drains the queue until the closing "*" line. Each line is awaited, and a
+                    // missed wait ends the loop so it cannot hang.
                     while (!response.Contains('*'))
                     {
                         WaitHandle_Reset();
@@ -925,6 +925,8 @@ namespace MAX30210EVKit
                         {
                             if (getSettings_Q.Count > 0)
                                 getSettings_Q.TryDequeue(out response);
+                            else if (!Waiting_for_Response())
+                                break;
                         }
                     }                    
                 }

@@ -125,6 +125,7 @@ namespace MAX30210EVKit
 
             // Clear Previous Series List
             _plot.Series.Clear();
+            ChartValues.Clear();
             SeriesValid.Clear();
             SeriesVisible.Clear();
 

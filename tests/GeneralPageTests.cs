@@ -243,6 +243,14 @@ namespace MAX30210EVKit.Tests
                 rising = Math.Sign(now - before);
                 before = now;
             }
+
+            // With no sensor selected, a register control's change has nothing to write.
+            Ui.Run(() =>
+            {
+                C<DataGridView>("dgv_Devices").CurrentCell = null;
+                Assert.Null(C<OT12>("selectedDevice"));
+                Call("maximCmb_SelectedIndexChanged", C<object>("cmb_RateOfChangeFilter"), EventArgs.Empty);
+            });
         }
 
         [Fact]

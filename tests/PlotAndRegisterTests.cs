@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -337,8 +338,20 @@ namespace MAX30210EVKit.Tests
             log.WriteDeviceList(devices);
             log.WriteTempLogHeader(devices, true);
             log.Time = 2.5;
-            log.WriteTemperatures(devices, new List<decimal> { 25.1234m, 26m }, new List<int> { 0, 1 });
+            // A comma as the decimal separator keeps out of the columns.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                log.WriteTemperatures(devices, new List<decimal> { 25.1234m, 26m }, new List<int> { 0, 1 });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             log.Close();
+            // Turning logging off after the close finds nothing left to flush.
+            log.Disable();
             Assert.Equal(new[] { "Device List", "Device Number,Address,Unique ID", "0,0x48,0x3F12A4001357", "1,0x49,0x3F12A40026AE",
                 "Temperature Log", "Time (s),Device 0 Temperature (°F),Device 1 Temperature (°F)", "2.5,25.123,---.---" }, File.ReadAllLines(path));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -76,6 +77,21 @@ namespace MAX30210EVKit.Tests
                 AssertModel(i, temps[i], statuses[i]);
                 Assert.Equal(0, alarms[i]);
             }
+
+            // A range from sensor 1 holds sensor 1 in its first slot; where the decimal
+            // separator is a comma, the board's dot still reads as one.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                AssertModel(0, ser.Devices[0].GetTemperature().temperatureC, 0);
+                var (temps1, statuses1, _) = ser.GetTemperature(1, 1);
+                AssertModel(1, temps1[0], statuses1[0]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -143,6 +159,12 @@ namespace MAX30210EVKit.Tests
                 {
                     AssertModel(i, sweep.temps[i], sweep.statuses[i]);
                 }
+
+                // A stream from sensor 1 holds sensor 1 in its first slot (once the lines of the
+                // earlier stream, still queued, have gone).
+                ser.SetTemperatureContinous(1, end, 3);
+                Ui.Until(() => (sweep = ser.GetTemperatureContinous(1, end)).temps != null && sweep.statuses[0] == 0, "a sweep from sensor 1", 3);
+                AssertModel(1, sweep.temps[0], sweep.statuses[0]);
             }
             finally
             {
@@ -160,6 +182,29 @@ namespace MAX30210EVKit.Tests
             // An unknown ROM code is index -1; the board sends no reply, giving the default 0xFF
             // (register 0x26 holds 0 on every sensor).
             Assert.Equal(0xFF, ser.ReadRegister(0x123456UL, 0x26));
+        }
+    }
+
+    public class SerialManySensorsTests
+    {
+        [Fact]
+        public void FindDevicesTakesTheLinesThatComeAfterItsDelay()
+        {
+            // 200 sensors: their lines, about 10 ms apart, take longer than the 1.5 s delay.
+            using (new Board(7, 200, true))
+            {
+                var ser = new OT12Serial();
+                ser.dataHandler_Thread.Start();
+                try
+                {
+                    Assert.True(ser.Connect());
+                    Assert.Equal(Enumerable.Range(0, 200), ser.FindDevices().Select(d => d.DeviceIndex));
+                }
+                finally
+                {
+                    ser.Disconnect();
+                }
+            }
         }
     }
 
