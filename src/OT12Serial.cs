@@ -385,7 +385,6 @@ namespace MAX30210EVKit
                 {
                     if (echo_status && SpinWait.SpinUntil(() => getDevices_Q.TryDequeue(out response), waitTime))
                     {
-
                         MatchCollection matches = rx.Matches(response);
                         // Each device line needs three bracketed fields: index, 7-bit address and
                         // UID, all parsed as hex. With the example line "[0]: [123] [1, 25, 33,
