@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -339,16 +338,7 @@ namespace MAX30210EVKit.Tests
             log.WriteTempLogHeader(devices, true);
             log.Time = 2.5;
             // A comma as the decimal separator keeps out of the columns.
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            try
-            {
-                log.WriteTemperatures(devices, new List<decimal> { 25.1234m, 26m }, new List<int> { 0, 1 });
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Culture.Run("de-DE", () => log.WriteTemperatures(devices, new List<decimal> { 25.1234m, 26m }, new List<int> { 0, 1 }));
             log.Close();
             // Turning logging off after the close finds nothing left to flush.
             log.Disable();

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -13,12 +12,18 @@ namespace MAX30210EVKit.Tests
     /// </summary>
     public sealed class SerialBoard : IDisposable
     {
-        readonly Board _board = new Board();
+        readonly Board _board;
         public readonly OT12Serial Ser = new OT12Serial();
         public readonly bool Connected;
 
-        public SerialBoard()
+        public SerialBoard() : this(new Board())
         {
+        }
+
+        // Internal: a class fixture has one public constructor.
+        internal SerialBoard(Board board)
+        {
+            _board = board;
             Ser.dataHandler_Thread.Start();
             Connected = Ser.Connect();
             Ser.Devices = Ser.FindDevices();
@@ -80,18 +85,12 @@ namespace MAX30210EVKit.Tests
 
             // A range from sensor 1 holds sensor 1 in its first slot; where the decimal
             // separator is a comma, the board's dot still reads as one.
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            try
+            Culture.Run("de-DE", () =>
             {
                 AssertModel(0, ser.Devices[0].GetTemperature().temperatureC, 0);
                 var (temps1, statuses1, _) = ser.GetTemperature(1, 1);
                 AssertModel(1, temps1[0], statuses1[0]);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]
@@ -191,19 +190,10 @@ namespace MAX30210EVKit.Tests
         public void FindDevicesTakesTheLinesThatComeAfterItsDelay()
         {
             // 200 sensors: their lines, about 10 ms apart, take longer than the 1.5 s delay.
-            using (new Board(7, 200, true))
+            using (var board = new SerialBoard(new Board(7, 200, true)))
             {
-                var ser = new OT12Serial();
-                ser.dataHandler_Thread.Start();
-                try
-                {
-                    Assert.True(ser.Connect());
-                    Assert.Equal(Enumerable.Range(0, 200), ser.FindDevices().Select(d => d.DeviceIndex));
-                }
-                finally
-                {
-                    ser.Disconnect();
-                }
+                Assert.True(board.Connected);
+                Assert.Equal(Enumerable.Range(0, 200), board.Ser.Devices.Select(d => d.DeviceIndex));
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -91,6 +92,24 @@ namespace MAX30210EVKit.Tests
             else
             {
                 type.GetProperty(name, All).SetValue(instance, value);
+            }
+        }
+    }
+
+    public static class Culture
+    {
+        /// <summary>Runs call on this thread under the named culture, then puts the thread's own back.</summary>
+        public static void Run(string name, Action call)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                call();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
