@@ -68,8 +68,7 @@ namespace MAX30210EVKit
             // time, so callers can pass that as a placeholder.
             if (time.Year == 1000) time = DateTime.Now;
 
-            string paths = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            fileDialog.InitialDirectory = paths;
+            fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             fileDialog.FileName = fileName + "_" + string.Format("{0:yyyy-MM-dd_HH-mm-ss}", time) + ".csv";
             fileDialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
 

@@ -70,8 +70,8 @@ namespace MAX30210EVKit
             {
                 graph.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                 graph.FillEllipse(Brushes.Red,
-                                  Convert.ToInt32((pbTriggerStatus.Width - diameter) / 2),
-                                  Convert.ToInt32((pbTriggerStatus.Height - diameter) / 2),
+                                  (pbTriggerStatus.Width - diameter) / 2,
+                                  (pbTriggerStatus.Height - diameter) / 2,
                                   diameter,
                                   diameter);
             }
@@ -100,8 +100,8 @@ namespace MAX30210EVKit
             
             timer1.Start();
             // The queue is created only after device discovery and after the data handler thread
-            // has started. It is recreated on every reconnect, and on a rescan that finds a different
-// number of devices, after FindAllDevices.
+            // has started. It is recreated on every reconnect, and on a rescan that finds a
+            // different number of devices, after FindAllDevices.
             ser.Create_Queue();
             Initialize_SampleRateControls();
             
@@ -357,7 +357,7 @@ namespace MAX30210EVKit
             int secondsDelay = 5;                       // 5 second delay
             _splashScreen = new SplashScreen(secondsDelay);
             _splashScreen.maximSplashScreen1.CopyrightString = "© Sample Vendor Corp.";
-            _splashScreen.maximSplashScreen1.VersionString = "Version " + 0 + "." + 0 + "." + 3;
+            _splashScreen.maximSplashScreen1.VersionString = "Version 0.0.3";
             _splashScreen.maximSplashScreen1.ApplicationName = "Digital Temperature Sensor";
             _splashScreen.maximSplashScreen1.Checked = MAX30210EVKit.Properties.Settings.Default.DisableSplash;
         }
@@ -625,10 +625,10 @@ namespace MAX30210EVKit
                 return;
             }
 
-            var cmdSender = (MaximStyle.MaximComboBox)sender;
+            var cmbSender = (MaximStyle.MaximComboBox)sender;
             // The combo index is the field value, so the item order must match the register
             // encoding.
-            byte selectedValue = Convert.ToByte(cmdSender.SelectedIndex);
+            byte selectedValue = Convert.ToByte(cmbSender.SelectedIndex);
 
             RegisterSet(sender, selectedValue);
         }
@@ -926,15 +926,12 @@ namespace MAX30210EVKit
                     // Read all the registers and update the datagridview ...
                     for (int i = 0; i < RegMap.Length; i++)
                     {
-                        // The lambda runs synchronously through Invoke, so copying i into tm
-                        // inside it still sees the current loop value. The register values are
-                        // assumed to be in RegMap order.
+                        // The lambda runs synchronously through Invoke, so it still sees the
+                        // current loop value of i. The register values are assumed to be in
+                        // RegMap order.
                         this.Invoke((Action)(() =>
                         {
-                            var tm = i;
-                            var tmAddress = RegMap[tm].RegAddr;
-                            var rVal = regValues[tm];
-                            dgv_Registers[2, tm].Value = "0x" + rVal.ToString("X2");
+                            dgv_Registers[2, i].Value = "0x" + regValues[i].ToString("X2");
                         }));
                     }
 
@@ -1095,13 +1092,12 @@ namespace MAX30210EVKit
             byte TempRegValue = selectedDevice.ReadRegister(curRegInfo.RegAddr);
             // Inverts Mask to select the field bits, then right-aligns them. This is the inverse
             // of the packing in RegisterSet.
-            var result = (byte)((TempRegValue & ~curRegInfo.Mask) >> curRegInfo.ShiftAmount);
-            return result;
+            return (byte)((TempRegValue & ~curRegInfo.Mask) >> curRegInfo.ShiftAmount);
         }
 
         private string GetTemperatureText(OT12 device)
         {
-            decimal temperatures = default(decimal);
+            decimal temperature;
             string temperatureUnit = IsFahrenheit ? "°F" : "°C";
 
             if (device == null)
@@ -1119,17 +1115,16 @@ namespace MAX30210EVKit
 
             if (IsFahrenheit)
             {
-                temperatures = Temperature.CelsiusToFahrenheit(temperaturesC[index]);
+                temperature = Temperature.CelsiusToFahrenheit(temperaturesC[index]);
             }
             else
             {
-                temperatures = temperaturesC[index];
+                temperature = temperaturesC[index];
             }
 
             // "N3" formats with the current culture, so group and decimal separators may differ
             // from the invariant format used for the alarm text boxes.
-            string text = temperatures.ToString("N3") + temperatureUnit;
-            return text;
+            return temperature.ToString("N3") + temperatureUnit;
         }
 
         private void UpdateDeviceInfo(OT12 device)
@@ -1158,8 +1153,6 @@ namespace MAX30210EVKit
 
         private (bool high, bool low) IsAlarmTriggered(OT12 device)
         {
-            const int index_TEMP_HI = 2;    // bit index corresponding to TEMP_HI in the STATUS register
-            const int index_TEMP_LO = 3;    // bit index corresponding to TEMP_LO in the STATUS register
             // Note that we need to read the status register before checking the STATUS register
             // as the device automatically sets the TEMP_LO and TEMP_HI flags for to 0 when they're read to be equal to 0 now.
             var status = device.ReadRegister(0);
@@ -1174,8 +1167,6 @@ namespace MAX30210EVKit
 
         private (bool increase, bool decrease) IsSlopeTriggered(OT12 device)
         {
-            const int index_TEMP_INC_FAST = 4;    // bit index corresponding to TEMP_INC_FAST in the STATUS register
-            const int index_TEMP_DEC_FAST = 5;    // bit index corresponding to TEMP_DEC_FAST in the STATUS register
             // Note that we need to read the status register before checking the STATUS register
             // as the device automatically sets the TEMP_LO and TEMP_HI flags for to 0 when they're read to be equal to 0 now.
             var status = device.ReadRegister(0);

@@ -191,7 +191,6 @@ namespace MAX30210EVKit
         /// </summary>
         public RegisterFieldDescriptions Descriptions(int address)
 		{
-			RegisterFieldDescriptions desc = null;
 			// A full scan runs on every call. With the roughly 35 registers here, each Add line
 			// repeats that scan.
 			foreach (RegisterInfo reg in RegMap)
@@ -202,7 +201,7 @@ namespace MAX30210EVKit
 				}
 			}
 			// Reached only when no register matches, so the result is null.
-			return desc;
+			return null;
 		}
 
 		public void SetupRegisterInfo()
@@ -217,7 +216,7 @@ namespace MAX30210EVKit
 		/// </summary>
 		private int ParseReadInt(Control control, byte readVal)
 		{
-			return (int)readVal;
+			return readVal;
 		}
 
 		/// <summary>

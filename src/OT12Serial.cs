@@ -16,7 +16,7 @@ namespace MAX30210EVKit
         #region Variable
         public SerialPort serialPort;
         public int device_count;
-        int device_Count;
+        int streamDeviceCount;
         decimal[] temps;
         int[] statuses, alarms;
         public Thread dataHandler_Thread;
@@ -56,11 +56,11 @@ namespace MAX30210EVKit
         static object expectedEchoLockFindDevice = new object();
         static ManualResetEvent expectedEchoReceivedFindDevice = new ManualResetEvent(false);
 
-        bool echo_status = new bool();
-        bool echo_statusStream = new bool();
-        bool echo_statusReg = new bool();
-        bool echo_statusGetTemp = new bool();
-        bool echo_statusFindDevice = new bool();
+        bool echo_status;
+        bool echo_statusStream;
+        bool echo_statusReg;
+        bool echo_statusGetTemp;
+        bool echo_statusFindDevice;
 
         public static void WaitHandle_Reset()
         {
@@ -405,8 +405,7 @@ namespace MAX30210EVKit
                             byte add7 = Convert.ToByte(ADDR7, 16);
                             ulong uid = Convert.ToUInt64(UID, 16);
 
-                            OT12 tmp07 = new OT12(deviceIndex, add7, uid, this);
-                            devices.Add(tmp07);
+                            devices.Add(new OT12(deviceIndex, add7, uid, this));
                         }
                     }
                 }
@@ -420,7 +419,7 @@ namespace MAX30210EVKit
         //         Rx: t0: [0] [23.8] [1]
         public (decimal, int, int) GetTemperature(int deviceIndex)                  
         {
-            decimal temp = new decimal();
+            decimal temp = 0;
             // If the reply is missing or malformed, the method returns temp 0, status 2 and alarm
             // 1.
             int status = 2;  //Default error flag
@@ -569,18 +568,18 @@ namespace MAX30210EVKit
         {
             // This method writes to the instance fields, not locals, so the arrays it returns are
             // replaced on every call and must not be shared across threads.
-            device_Count = endDeviceIndex - startDeviceIndex + 1;
-            temps = new decimal[device_Count];
-            statuses = new int[device_Count];
-            alarms = new int[device_Count];
+            streamDeviceCount = endDeviceIndex - startDeviceIndex + 1;
+            temps = new decimal[streamDeviceCount];
+            statuses = new int[streamDeviceCount];
+            alarms = new int[streamDeviceCount];
             continousResponse = "";
 
-            // Nothing is dequeued until a full sweep of device_Count lines is buffered. Otherwise
-            // the method returns nulls and leaves the queue untouched, so a later call can still
-            // read those lines.
-            if (tempStream_Q.Count >= device_Count)
+            // Nothing is dequeued until a full sweep of streamDeviceCount lines is buffered.
+            // Otherwise the method returns nulls and leaves the queue untouched, so a later call
+            // can still read those lines.
+            if (tempStream_Q.Count >= streamDeviceCount)
             {
-                for (int i = 0; i < device_Count; i++)
+                for (int i = 0; i < streamDeviceCount; i++)
                 {                    
                     tempStream_Q.TryDequeue(out continousResponse);
 
@@ -732,7 +731,7 @@ namespace MAX30210EVKit
             }
 
             WaitHandle_Reset_Reg();
-            SendCommand("g" + deviceIndex + " " + "0");
+            SendCommand("g" + deviceIndex + " 0");
 
             if (Waiting_for_Response_Reg()) //Instead to check response until for 33 times, keeping this to give some time sleep for Sensor
             {
@@ -830,7 +829,7 @@ namespace MAX30210EVKit
                 WaitHandle_Reset();
                 // Sends "g0". The reply is a run of lines framed by "*": an "i <interval>" line, a
                 // "d <index> ..." line, and then lines up to a closing "*".
-                SendCommand("g" + 0);
+                SendCommand("g0");
                 bool echo_status1 = Waiting_for_Response();
                 
                 WaitHandle_Reset();
@@ -948,7 +947,7 @@ namespace MAX30210EVKit
                 // A fresh queue drops any leftover log lines from an earlier request.
                 saveSD_Q = new ConcurrentQueue<string>();
                 WaitHandle_Reset();
-                SendCommand("g" + 1);
+                SendCommand("g1");
                 bool echo_status1 = Waiting_for_Response();
 
                 WaitHandle_Reset();
@@ -1023,7 +1022,7 @@ namespace MAX30210EVKit
         // Example Tx: g 2
         public void ClearSDLog()        
         {
-            SendCommand("g " + 2);
+            SendCommand("g 2");
         }
 
         #endregion

@@ -106,7 +106,7 @@ namespace MAX30210EVKit
             SetYAxisLimit(0, 70);            
 
             _plot.LegendLocation = LegendLocation.Top;
-            _plot.DefaultLegend.Height = (double)70.0;
+            _plot.DefaultLegend.Height = 70;
             _plot.DefaultLegend.Margin = new Thickness(0, 0, 0, 0);
             _plot.AutoSize = true;
             _plot.AnimationsSpeed = new TimeSpan(0, 0, 0, 0, 100);
@@ -139,16 +139,16 @@ namespace MAX30210EVKit
                 ChartValues.Add(new ChartValues<(double, double, double)>());
                 SeriesValid.Add(false);
                 SeriesVisible.Add(false);
-                Color temp = GetLineColor(i);
+                Color color = GetLineColor(i);
                 _plot.Series.Add(new LineSeries                  
                 {               
                     Title = "Device 0x" + devices[i].I2CAddress.ToString("X2"),
                     FontSize = 8,
                     Values = ChartValues[i],
                     LineSmoothness = 0.1,
-                    Stroke = new SolidColorBrush(Color.FromArgb(255, (temp.R), (temp.G), (temp.B))),
-                    Fill = new SolidColorBrush(Color.FromArgb(15, (temp.R), (temp.G), (temp.B))),
-                    Tag = (devices[i]).I2CAddress
+                    Stroke = new SolidColorBrush(Color.FromArgb(255, color.R, color.G, color.B)),
+                    Fill = new SolidColorBrush(Color.FromArgb(15, color.R, color.G, color.B)),
+                    Tag = devices[i].I2CAddress
                 });
                 // Each series starts hidden and appears only after a valid sample arrives and the
                 // user has chosen to show it.
@@ -349,18 +349,18 @@ namespace MAX30210EVKit
                 return false;
             }
 
-            FileLog ft = new FileLog();
+            FileLog fileLog = new FileLog();
             string defaultFileName = "MAX30210EVKit_Plot";
 
-            if(ft.SelectCSVFile(defaultFileName))
+            if(fileLog.SelectCSVFile(defaultFileName))
             {
-                Console.WriteLine(ft.GetFilePath());
-                ft.Enable();
-                ft.WriteDeviceList(devices);
-                ft.WriteTempLogHeader(devices, IsFahrenheit);
+                Console.WriteLine(fileLog.GetFilePath());
+                fileLog.Enable();
+                fileLog.WriteDeviceList(devices);
+                fileLog.WriteTempLogHeader(devices, IsFahrenheit);
                 // X axis maximum is passed along with the data for the export.
-                ft.WritePlotData(devices, ChartValues, IsFahrenheit, _plot.AxisX[0].MaxValue);
-                ft.Close();
+                fileLog.WritePlotData(devices, ChartValues, IsFahrenheit, _plot.AxisX[0].MaxValue);
+                fileLog.Close();
                 return true;
             } else
             {

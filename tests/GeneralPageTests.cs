@@ -10,8 +10,8 @@ using Xunit;
 namespace MAX30210EVKit.Tests
 {
     /// <summary>
-    /// The General page's jobs (issue "Tests: one per job"), through Form1's own handlers on the UI
-    /// thread, read back from the controls and the stand-in board; then the rules they rest on.
+    /// The General page's jobs, through Form1's own handlers on the UI thread, read back from the
+    /// controls and the stand-in board; then the rules they rest on.
     /// Each test leaves Celsius, sensor 0 selected, the sensors reset and "1 Second" behind.
     /// </summary>
     [Collection("App")]

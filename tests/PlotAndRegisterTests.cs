@@ -12,9 +12,9 @@ using Pt = System.ValueTuple<double, double, double>;
 namespace MAX30210EVKit.Tests
 {
     /// <summary>
-    /// The Plot page, the Register Map page and Help > About (issue "Tests: one per job"), through
-    /// Form1's own handlers on the UI thread, read back from the controls, the plot's series and the
-    /// stand-in board; then the FileLog and TempPlot rules they rest on. Each test leaves plotting
+    /// The Plot page, the Register Map page and Help > About, through Form1's own handlers on the
+    /// UI thread, read back from the controls, the plot's series and the stand-in board; then the
+    /// FileLog and TempPlot rules they rest on. Each test leaves plotting
     /// stopped, the plot reset with all ticks on and a 30 s X axis, "1 Second", sensor 0 selected,
     /// the sensors reset and DisableSplash on.
     /// </summary>
